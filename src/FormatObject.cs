@@ -85,12 +85,13 @@ namespace WELLENO
 
         public bool DisplayImage(string fullPathName, string pictureObjectName)
         {
-            if (File.Exists(fullPathName))
+            if (!File.Exists(fullPathName))
             {
-                File.Copy(fullPathName, pictureObjectName, true);
+                return false;
             }
 
-            return File.Exists(fullPathName);
+            File.Copy(fullPathName, pictureObjectName, true);
+            return true;
         }
 
         public bool FileExists(string fileSpec) => File.Exists(fileSpec);
@@ -118,7 +119,7 @@ namespace WELLENO
 
         public string PaymentTypeGroupNum2Text(int tPyTGroupSum) => tPyTGroupSum > 0 && tPyTGroupSum < 4 ? "BHT $ EUR".Split(' ')[tPyTGroupSum - 1] : "";
 
-        public string TaxCode2Type(int taxCode) => taxCode > 0 && taxCode < 8 ? TaxTypes[taxCode - 1] : "";
+        public string TaxCode2Type(int taxCode) => taxCode > 0 && taxCode <= TaxTypes.Length ? TaxTypes[taxCode - 1] : "";
 
         public int TaxType2Code(string taxType) => Array.IndexOf(TaxTypes, taxType) + 1;
 

@@ -1,6 +1,5 @@
 namespace WELLENO
 {
-    using System;
     using System.Runtime.InteropServices;
 
     /// <summary>

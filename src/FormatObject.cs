@@ -25,7 +25,7 @@ namespace WELLENO
 
         public int GetEraDif() => 543;
 
-        public int Year2000(DateTime inDate) => inDate.Year > 2400 ? inDate.Year - 543 : inDate.Year;
+        public int Year2000(DateTime inDate) => inDate.Year > 2400 ? inDate.Year - GetEraDif() : inDate.Year;
 
         public int GetDateFormat() => "dMy".IndexOf(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern[0]) + 1;
 
